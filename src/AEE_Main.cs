@@ -47,7 +47,7 @@ namespace AviUtl_ExoExpander
                 {
                     return false;
                 }
-                // Each entry keeps the '\r' of a CRLF line until Item strips it from the value.
+                // Each entry keeps the '\r' of a CRLF line until Item strips it from the name or value.
                 Data = text.Split('\n');
                 this.Length = Data.Length;
 
@@ -66,7 +66,7 @@ namespace AviUtl_ExoExpander
                     Data[i] = ItemList[i].ToString();
                 }
 
-                // Lines are rejoined with CRLF because values were stored without '\r'.
+                // Lines are rejoined with CRLF because names and values were stored without '\r'.
                 string text = String.Join("\r\n", Data);
                 try
                 {
@@ -231,7 +231,8 @@ namespace AviUtl_ExoExpander
                 int index = Line.IndexOf('=');
                 if (index < 0)
                 {
-                    index = Line.Length;
+                    // A line without '=' keeps no '\r' either, as WriteFile adds the CRLF back.
+                    index = Line.TrimEnd('\r').Length;
                 }
                 return Line.Substring(0, index);
             }
