@@ -130,27 +130,29 @@ namespace AviUtl_ExoExpander
             // set-method
             public void SetFPS(double FPS)
             {
-                // Builds rate from up to five decimal digits of FPS, multiplying scale by ten per
-                // digit, then divides once when the remainder reaches zero. For example, 59.5
-                // gives rate 595 and scale 100, then 10. A whole 30 gives 30/1.
+                // Builds rate from the whole part and up to four decimal digits of FPS, multiplying
+                // scale by ten per digit, then divides once after the loop. For example, 59.5
+                // gives rate 595 and scale 100, then 10. A whole 30 gives 30/1. The digits are
+                // taken from a decimal, which holds 29.97 exactly where a double does not.
                 int rate = 0;
                 int scale = 1;
                 int i;
                 int add;
+                decimal rest = (decimal)FPS;
 
                 // rateとscaleを算出
                 for (i = 0; i < 5; i++)
                 {
-                    if (FPS == 0)
+                    if (rest == 0)
                     {
-                        scale /= 10;
                         break;
                     }
-                    add = (int)Math.Floor(FPS);
-                    FPS = (FPS - add) * 10;
+                    add = (int)Math.Floor(rest);
+                    rest = (rest - add) * 10;
                     rate = rate * 10 + add;
                     scale *= 10;
                 }
+                scale /= 10;
 
                 // データを書き換える
                 bool rateflag = false, scaleflag = false;

@@ -127,6 +127,34 @@ namespace AviUtl_ExoExpander.Tests
         }
 
         [Fact]
+        public void SavingUnchangedGivesTheFileBackByteForByte()
+        {
+            string path = WriteExo("30", "1", "1-10", "11-20");
+            Call("OpenExoFile", path);
+
+            string path2 = Path.Combine(dir, "out.exo");
+            Call("SaveExoFile", path2);
+
+            Assert.Equal(File.ReadAllBytes(path), File.ReadAllBytes(path2));
+        }
+
+        [Fact]
+        public void SavingWritesRateAndScaleForTheNewFps()
+        {
+            var expected = new[] { "29.97", "2997", "100", "23.976", "23976", "1000", "59.94", "5994", "100",
+                "59.5", "595", "10", "30", "30", "1" };
+            for (int i = 0; i < expected.Length; i += 3)
+            {
+                Call("OpenExoFile", WriteExo("60", "1", "1-10"));
+                AfterFps.Text = expected[i];
+                Assert.Contains("\r\nrate=" + expected[i + 1] + "\r\nscale=" + expected[i + 2] + "\r\n", SaveCopy());
+            }
+
+            Call("OpenExoFile", WriteExo("30000", "1001", "1-10"));
+            Assert.Contains("\r\nrate=299700\r\nscale=10000\r\n", SaveCopy());
+        }
+
+        [Fact]
         public void DroppedFileIsOpened()
         {
             string path = WriteExo("24", "1", "1-10");
