@@ -180,7 +180,7 @@ namespace AviUtl_ExoExpander
             /// <summary>
             /// Frames are numbered from 1, so start is scaled as an offset from frame 1 and end as
             /// a count. With expand 2, clips 1–10 and 11–20 become 1–20 and 21–40, with no gap or
-            /// overlap. The cast truncates toward zero, and the offset is added to end only.
+            /// overlap. The cast truncates toward zero, then the offset moves both start and end.
             /// </summary>
             public void TimeExpand(double expand, int add)
             {
@@ -190,7 +190,7 @@ namespace AviUtl_ExoExpander
                     {
                         case "start":
                             // GetInt throws if a start or end value is not an integer.
-                            int start = (int)((item.GetInt() - 1) * expand) + 1;
+                            int start = (int)((item.GetInt() - 1) * expand) + 1 + add;
                             item.Value = start.ToString();
                             break;
                         case "end":
@@ -500,15 +500,16 @@ namespace AviUtl_ExoExpander
             Form_Main_Text_Item_After_TimeAdd.Text = "0";
             Form_Main_Text_Item_After_FPS.Enabled = true;
             Form_Main_Text_Item_After_TimeExpand.Enabled = true;
+            Form_Main_Text_Item_After_TimeAdd.Enabled = true;
         }
 
         private void ExoFileOnSave(ExoFile exo)
         {
             double prevfps = ToDouble(Form_Main_Text_Item_Prev_FPS.Text, 0);
             // Unparsable text falls back to the second argument, so an unreadable new FPS keeps
-            // the old rate.
+            // the old rate and an unreadable expand keeps the timing.
             double afterfps = ToDouble(Form_Main_Text_Item_After_FPS.Text, prevfps);
-            double expand = ToDouble(Form_Main_Text_Item_After_TimeExpand.Text, 0);
+            double expand = ToDouble(Form_Main_Text_Item_After_TimeExpand.Text, 1);
             int add = ToInt(Form_Main_Text_Item_After_TimeAdd.Text, 0);
             exo.SetFPS(afterfps);
             exo.TimeExpand(expand, add);

@@ -47,6 +47,7 @@ namespace AviUtl_ExoExpander.Tests
         private TextBox PrevFps { get { return Field<TextBox>("Form_Main_Text_Item_Prev_FPS"); } }
         private TextBox AfterFps { get { return Field<TextBox>("Form_Main_Text_Item_After_FPS"); } }
         private TextBox Expand { get { return Field<TextBox>("Form_Main_Text_Item_After_TimeExpand"); } }
+        private TextBox Offset { get { return Field<TextBox>("Form_Main_Text_Item_After_TimeAdd"); } }
 
         private string WriteExo(string rate, string scale, params string[] clips)
         {
@@ -82,9 +83,10 @@ namespace AviUtl_ExoExpander.Tests
             Assert.True(PrevFps.ReadOnly);
             Assert.Equal("30", AfterFps.Text);
             Assert.Equal("1", Expand.Text);
-            Assert.Equal("0", Field<TextBox>("Form_Main_Text_Item_After_TimeAdd").Text);
+            Assert.Equal("0", Offset.Text);
             Assert.True(AfterFps.Enabled);
             Assert.True(Expand.Enabled);
+            Assert.True(Offset.Enabled);
             Assert.True(Field<ToolStripMenuItem>("Menu_Main_File_Save").Enabled);
             Assert.True(Field<ToolStripMenuItem>("Menu_Main_File_SaveAs").Enabled);
         }
@@ -124,6 +126,19 @@ namespace AviUtl_ExoExpander.Tests
             Call("Menu_Main_File_Save_Click", form, EventArgs.Empty);
 
             Assert.Equal(first, ShiftJis.GetString(File.ReadAllBytes(Path.Combine(dir, "out.exo"))));
+        }
+
+        [Fact]
+        public void OffsetMovesBothEndsAndAnEmptiedExpandKeepsTheFrames()
+        {
+            Call("OpenExoFile", WriteExo("30", "1", "1-10", "11-20"));
+            Expand.Text = "2";
+            Offset.Text = "5";
+            Assert.Equal(ShiftJis.GetString(File.ReadAllBytes(WriteExo("30", "1", "6-25", "26-45"))), SaveCopy());
+
+            Call("OpenExoFile", WriteExo("30", "1", "1-10", "11-20"));
+            Expand.Text = "";
+            Assert.Equal(ShiftJis.GetString(File.ReadAllBytes(WriteExo("30", "1", "1-10", "11-20"))), SaveCopy());
         }
 
         [Fact]
