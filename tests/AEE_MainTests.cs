@@ -49,7 +49,7 @@ namespace AviUtl_ExoExpander.Tests
         private TextBox Expand { get { return Field<TextBox>("Form_Main_Text_Item_After_TimeExpand"); } }
         private TextBox Offset { get { return Field<TextBox>("Form_Main_Text_Item_After_TimeAdd"); } }
 
-        private string WriteExo(string rate, string scale, params string[] clips)
+        private static string ExoText(string rate, string scale, params string[] clips)
         {
             var text = new StringBuilder("[exedit]\r\nwidth=1280\r\nrate=" + rate + "\r\nscale=" + scale + "\r\n");
             for (int i = 0; i < clips.Length; i++)
@@ -58,8 +58,13 @@ namespace AviUtl_ExoExpander.Tests
                 text.Append("[" + i + "]\r\nstart=" + ends[0] + "\r\nend=" + ends[1] + "\r\nlayer=1\r\n")
                     .Append("[" + i + ".0]\r\n_name=テキスト\r\ntext=字幕" + i + "\r\n");
             }
+            return text.ToString();
+        }
+
+        private string WriteExo(string rate, string scale, params string[] clips)
+        {
             string path = Path.Combine(dir, "in.exo");
-            File.WriteAllBytes(path, ShiftJis.GetBytes(text.ToString()));
+            File.WriteAllBytes(path, ShiftJis.GetBytes(ExoText(rate, scale, clips)));
             return path;
         }
 
@@ -113,7 +118,7 @@ namespace AviUtl_ExoExpander.Tests
 
             string saved = SaveCopy();
 
-            Assert.Equal(ShiftJis.GetString(File.ReadAllBytes(WriteExo("60", "1", "1-20", "21-40"))), saved);
+            Assert.Equal(ExoText("60", "1", "1-20", "21-40"), saved);
         }
 
         [Fact]
@@ -134,11 +139,11 @@ namespace AviUtl_ExoExpander.Tests
             Call("OpenExoFile", WriteExo("30", "1", "1-10", "11-20"));
             Expand.Text = "2";
             Offset.Text = "5";
-            Assert.Equal(ShiftJis.GetString(File.ReadAllBytes(WriteExo("30", "1", "6-25", "26-45"))), SaveCopy());
+            Assert.Equal(ExoText("30", "1", "6-25", "26-45"), SaveCopy());
 
             Call("OpenExoFile", WriteExo("30", "1", "1-10", "11-20"));
             Expand.Text = "";
-            Assert.Equal(ShiftJis.GetString(File.ReadAllBytes(WriteExo("30", "1", "1-10", "11-20"))), SaveCopy());
+            Assert.Equal(ExoText("30", "1", "1-10", "11-20"), SaveCopy());
         }
 
         [Fact]
