@@ -415,7 +415,14 @@ namespace AviUtl_ExoExpander
             {
                 return false;
             }
-            orgexo = new ExoFile(file);
+            ExoFile exo = new ExoFile(file);
+            // A file that cannot be read leaves ItemList null; the file already open stays.
+            if (exo.ItemList == null)
+            {
+                MessageBox.Show("ファイルを開けませんでした。\n" + file, Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            orgexo = exo;
             ExoFileOnOpened();
             LastFile = file;
             return true;
@@ -436,7 +443,11 @@ namespace AviUtl_ExoExpander
             // the settings to the original each time instead of compounding them.
             ExoFile savedexo = new ExoFile(orgexo);
             ExoFileOnSave(savedexo);
-            savedexo.WriteFile(file);
+            if (!savedexo.WriteFile(file))
+            {
+                MessageBox.Show("ファイルを保存できませんでした。\n" + file, Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
             LastFile = file;
             return true;
         }

@@ -68,6 +68,31 @@ namespace AviUtl_ExoExpander.Tests
             return path;
         }
 
+        // Makes the call, closes the message box that it shows and returns the call's result.
+        private object CallClosingMessageBox(string name, string arg)
+        {
+            bool shown = false;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open != form)
+                    {
+                        shown = true;
+                        timer.Stop();
+                        open.Close();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            object result = Call(name, arg);
+            timer.Dispose();
+            Assert.True(shown);
+            return result;
+        }
+
         private string SaveCopy()
         {
             string path = Path.Combine(dir, "out.exo");
@@ -94,6 +119,10 @@ namespace AviUtl_ExoExpander.Tests
             Assert.True(Offset.Enabled);
             Assert.True(Field<ToolStripMenuItem>("Menu_Main_File_Save").Enabled);
             Assert.True(Field<ToolStripMenuItem>("Menu_Main_File_SaveAs").Enabled);
+
+            Assert.False((bool)CallClosingMessageBox("OpenExoFile", Path.Combine(dir, "missing.exo")));
+            Assert.Equal("30", PrevFps.Text);
+            Assert.Equal(ExoText("30", "1", "1-10"), SaveCopy());
         }
 
         [Fact]
@@ -119,6 +148,8 @@ namespace AviUtl_ExoExpander.Tests
             string saved = SaveCopy();
 
             Assert.Equal(ExoText("60", "1", "1-20", "21-40"), saved);
+
+            Assert.False((bool)CallClosingMessageBox("SaveExoFile", Path.Combine(dir, "missing", "out.exo")));
         }
 
         [Fact]
