@@ -225,7 +225,7 @@ namespace AviUtl_ExoExpander
             this.Name = "AEE_Main";
             this.Text = "Exo Expander";
             this.DragDrop += new System.Windows.Forms.DragEventHandler(this.Form_DragDrop);
-            this.DragEnter += new System.Windows.Forms.DragEventHandler(this.ArrowFormDragEnter);
+            this.DragEnter += new System.Windows.Forms.DragEventHandler(this.Form_DragEnter);
             this.Menu_Main.ResumeLayout(false);
             this.Menu_Main.PerformLayout();
             this.ResumeLayout(false);

@@ -361,7 +361,7 @@ namespace AviUtl_ExoExpander
         }
 
         // EventHandler
-        private void ArrowFormDragEnter(object sender, DragEventArgs e)
+        private void Form_DragEnter(object sender, DragEventArgs e)
         {
             if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
@@ -455,16 +455,16 @@ namespace AviUtl_ExoExpander
         // Exo Expander
         private string OpenExoFileDialog()
         {
-            OpenFileDialog exo = new OpenFileDialog();
-            exo.Filter = "Exedit Object File|*.exo";
-            exo.FilterIndex = 1;
-            exo.RestoreDirectory = true;
-            exo.CheckPathExists = true;
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Filter = "Exedit Object File|*.exo";
+            dialog.FilterIndex = 1;
+            dialog.RestoreDirectory = true;
+            dialog.CheckPathExists = true;
 
-            if (exo.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                LastFile = exo.FileName;
-                return exo.FileName;
+                LastFile = dialog.FileName;
+                return dialog.FileName;
             }
 
             return null;
@@ -472,23 +472,23 @@ namespace AviUtl_ExoExpander
 
         private string SaveExoFileDialog()
         {
-            SaveFileDialog exo = new SaveFileDialog();
+            SaveFileDialog dialog = new SaveFileDialog();
             string tmp = null;
             if (LastFile != null)
             {
                 tmp = GetFileName(LastFile);
             }
-            exo.FileName = tmp;
-            exo.Filter = "Exedit Object File|*.exo";
-            exo.FilterIndex = 1;
-            exo.RestoreDirectory = true;
-            exo.CheckPathExists = true;
-            exo.OverwritePrompt = true;
+            dialog.FileName = tmp;
+            dialog.Filter = "Exedit Object File|*.exo";
+            dialog.FilterIndex = 1;
+            dialog.RestoreDirectory = true;
+            dialog.CheckPathExists = true;
+            dialog.OverwritePrompt = true;
 
-            if (exo.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                LastFile = exo.FileName;
-                return exo.FileName;
+                LastFile = dialog.FileName;
+                return dialog.FileName;
             }
 
             return null;
@@ -531,9 +531,9 @@ namespace AviUtl_ExoExpander
         {
             // Takes the text after the last '\' or '/'. With neither, the index is -1 and the
             // whole path is returned, which prefills the save dialog with the name alone.
-            int indexb1 = path.LastIndexOf('\\');
-            int indexb2 = path.LastIndexOf('/');
-            int index = Math.Max(indexb1, indexb2);
+            int lastBackslash = path.LastIndexOf('\\');
+            int lastSlash = path.LastIndexOf('/');
+            int index = Math.Max(lastBackslash, lastSlash);
             return path.Substring(index + 1);
         }
 
