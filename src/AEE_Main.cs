@@ -124,7 +124,7 @@ namespace AviUtl_ExoExpander
                         break;
                     }
                 }
-                return (double)rate / (double)scale;
+                return (double)rate / scale;
             }
 
             // set-method
@@ -501,13 +501,11 @@ namespace AviUtl_ExoExpander
             // Cleared so the expand follows FPS edits again for the new file.
             is_TimeExpand_Changeing = false;
             double prevfps = orgexo.GetFPS();
-            double afterfps = prevfps;
-            double expand = 1;
             Form_Main_Text_Item_Prev_FPS.Text = prevfps.ToString();
             // This fires TextChanged, which writes after/prev into the expand box; the next line
             // then sets 1 explicitly.
-            Form_Main_Text_Item_After_FPS.Text = afterfps.ToString();
-            Form_Main_Text_Item_After_TimeExpand.Text = expand.ToString();
+            Form_Main_Text_Item_After_FPS.Text = prevfps.ToString();
+            Form_Main_Text_Item_After_TimeExpand.Text = "1";
             Form_Main_Text_Item_After_TimeAdd.Text = "0";
             Form_Main_Text_Item_After_FPS.Enabled = true;
             Form_Main_Text_Item_After_TimeExpand.Enabled = true;
